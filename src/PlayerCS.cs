@@ -86,16 +86,16 @@ public class PlayerCS : MonoBehaviour
         if(health == 0)
         {
             gameover();
-            healthy.rectTransform.transform.localPosition =new Vector2(healthy.rectTransform.transform.localPosition.x, -260);
+            healthy.rectTransform.localPosition =new Vector2(healthy.rectTransform.localPosition.x, -260);
         }
         if(health == 1)
 
         {
-            healthy.rectTransform.transform.localPosition = new Vector2(healthy.rectTransform.transform.localPosition.x, -120);
+            healthy.rectTransform.localPosition = new Vector2(healthy.rectTransform.localPosition.x, -120);
         }
         if (health == 2)
         {
-            healthy.rectTransform.transform.localPosition = new Vector2(healthy.rectTransform.transform.localPosition.x, -50);
+            healthy.rectTransform.localPosition = new Vector2(healthy.rectTransform.localPosition.x, -50);
         }
     } 
 }
